@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using System.Windows.Forms;
 using AxSuperLegendLib;
@@ -35,17 +36,16 @@ public class RefusalTests
 
 public class PassThroughTests
 {
-	public static TheoryData<string> Wrappers = new TheoryData<string> { "legend", "list", "combo" };
-
 	[Theory]
-	[MemberData(nameof(Wrappers))]
-	public void CallsReachTheAttachedControl(string kind)
+	[InlineData(typeof(AxSuperLegend))]
+	[InlineData(typeof(AxSuperLegendList))]
+	[InlineData(typeof(AxSuperLegendComboBox))]
+	public void CallsReachTheAttachedControl(Type wrapperType)
 	{
-		AxHost wrapper = kind == "legend" ? new AxSuperLegend() : kind == "list" ? (AxHost)new AxSuperLegendList() : new AxSuperLegendComboBox();
+		dynamic ax = Activator.CreateInstance(wrapperType);
 		var control = new SuperLegendControl();
 		// Under Mono no control is created, so the test does AxHost.AttachInterfaces' part.
-		wrapper.GetType().GetField("ocx", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(wrapper, control);
-		dynamic ax = wrapper;
+		wrapperType.GetField("ocx", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ax, control);
 		var map = new object();
 
 		Assert.True(ax.Connect(map));
