@@ -65,10 +65,7 @@ namespace AxSuperLegendLib
 			{
 				throw new AxHost.InvalidActiveXStateException("Connect", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool temp_value;
-			temp_value = ocx.Connect((object)objSuperMapCtrl);
-			bool Connect = temp_value;
-			return Connect;
+			return ocx.Connect(objSuperMapCtrl);
 		}
 
 		public virtual bool Disconnect()
@@ -77,10 +74,7 @@ namespace AxSuperLegendLib
 			{
 				throw new AxHost.InvalidActiveXStateException("Disconnect", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool temp_value;
-			temp_value = ocx.Disconnect();
-			bool Disconnect = temp_value;
-			return Disconnect;
+			return ocx.Disconnect();
 		}
 
 		public virtual void Refresh()

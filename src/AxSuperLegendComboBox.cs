@@ -84,7 +84,7 @@ namespace AxSuperLegendLib
 				// base.Font is returned.
 				if (ocx != null && PropsValid())
 				{
-					return ((Font)(AxHost.GetFontFromIFont(this.ocx.Font)));
+					return AxHost.GetFontFromIFont(this.ocx.Font);
 				}
 				return base.Font;
 			}
@@ -125,7 +125,7 @@ namespace AxSuperLegendLib
 				{
 					throw new AxHost.InvalidActiveXStateException("CtlBackColor", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return ((Color)(AxHost.GetColorFromOleColor(this.ocx.BackColor)));
+				return AxHost.GetColorFromOleColor(this.ocx.BackColor);
 			}
 			set
 			{
@@ -133,7 +133,7 @@ namespace AxSuperLegendLib
 				{
 					throw new AxHost.InvalidActiveXStateException("CtlBackColor", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				this.ocx.BackColor = ((uint)(AxHost.GetOleColorFromColor(value)));
+				this.ocx.BackColor = AxHost.GetOleColorFromColor(value);
 			}
 		}
 
@@ -152,7 +152,7 @@ namespace AxSuperLegendLib
 				{
 					throw new AxHost.InvalidActiveXStateException("CtlForeColor", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return ((Color)(AxHost.GetColorFromOleColor(this.ocx.ForeColor)));
+				return AxHost.GetColorFromOleColor(this.ocx.ForeColor);
 			}
 			set
 			{
@@ -160,7 +160,7 @@ namespace AxSuperLegendLib
 				{
 					throw new AxHost.InvalidActiveXStateException("CtlForeColor", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				this.ocx.ForeColor = ((uint)(AxHost.GetOleColorFromColor(value)));
+				this.ocx.ForeColor = AxHost.GetOleColorFromColor(value);
 			}
 		}
 
@@ -173,10 +173,7 @@ namespace AxSuperLegendLib
 			{
 				throw new AxHost.InvalidActiveXStateException("Connect", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool temp_value;
-			temp_value = ocx.Connect((object)objSupermap);
-			bool Connect = temp_value;
-			return Connect;
+			return ocx.Connect(objSupermap);
 		}
 
 		public virtual bool Disconnect()
@@ -185,10 +182,7 @@ namespace AxSuperLegendLib
 			{
 				throw new AxHost.InvalidActiveXStateException("Disconnect", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool temp_value;
-			temp_value = ocx.Disconnect();
-			bool Disconnect = temp_value;
-			return Disconnect;
+			return ocx.Disconnect();
 		}
 
 		public virtual void Refresh()

@@ -211,7 +211,7 @@ namespace AxSuperLegendLib
 				{
 					throw new AxHost.InvalidActiveXStateException("CtlBackColor", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return ((Color)(AxHost.GetColorFromOleColor(this.ocx.BackColor)));
+				return AxHost.GetColorFromOleColor(this.ocx.BackColor);
 			}
 			set
 			{
@@ -219,7 +219,7 @@ namespace AxSuperLegendLib
 				{
 					throw new AxHost.InvalidActiveXStateException("CtlBackColor", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				this.ocx.BackColor = ((uint)(AxHost.GetOleColorFromColor(value)));
+				this.ocx.BackColor = AxHost.GetOleColorFromColor(value);
 			}
 		}
 
@@ -238,7 +238,7 @@ namespace AxSuperLegendLib
 				{
 					throw new AxHost.InvalidActiveXStateException("CtlFont", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return ((Font)(AxHost.GetFontFromIFont(this.ocx.Font)));
+				return AxHost.GetFontFromIFont(this.ocx.Font);
 			}
 			set
 			{
@@ -261,7 +261,7 @@ namespace AxSuperLegendLib
 				{
 					throw new AxHost.InvalidActiveXStateException("CtlForeColor", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return ((Color)(AxHost.GetColorFromOleColor(this.ocx.ForeColor)));
+				return AxHost.GetColorFromOleColor(this.ocx.ForeColor);
 			}
 			set
 			{
@@ -269,7 +269,7 @@ namespace AxSuperLegendLib
 				{
 					throw new AxHost.InvalidActiveXStateException("CtlForeColor", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				this.ocx.ForeColor = ((uint)(AxHost.GetOleColorFromColor(value)));
+				this.ocx.ForeColor = AxHost.GetOleColorFromColor(value);
 			}
 		}
 
@@ -294,10 +294,7 @@ namespace AxSuperLegendLib
 			{
 				throw new AxHost.InvalidActiveXStateException("Connect", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool temp_value;
-			temp_value = ocx.Connect((object)objSuperMapCtrl);
-			bool Connect = temp_value;
-			return Connect;
+			return ocx.Connect(objSuperMapCtrl);
 		}
 
 		public virtual bool Disconnect()
@@ -306,10 +303,7 @@ namespace AxSuperLegendLib
 			{
 				throw new AxHost.InvalidActiveXStateException("Disconnect", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool temp_value;
-			temp_value = ocx.Disconnect();
-			bool Disconnect = temp_value;
-			return Disconnect;
+			return ocx.Disconnect();
 		}
 
 		public virtual void Refresh()
